@@ -1,0 +1,95 @@
+// Stand-in for DevExpress.XtraEditors.SplitContainerControl: two panels, side by side or one
+// above the other, either of which can be hidden.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+
+    /// <summary>A panel of a split container; its caption shows when ShowCaption is set.</summary>
+    public class SplitGroupPanel : PanelControl
+    {
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public bool ShowCaption { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (ShowCaption)
+            {
+                e.Graphics.DrawString(Text, Font, SystemBrushes.ControlText, 2, 2);
+            }
+        }
+    }
+
+    public class SplitContainerControl : Control, ISupportInitialize
+    {
+        private bool horizontal = true;
+        private int splitterPosition;
+        private SplitPanelVisibility panelVisibility = SplitPanelVisibility.Both;
+
+        public SplitContainerControl()
+        {
+            Controls.Add(Panel1);
+            Controls.Add(Panel2);
+        }
+
+        public SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
+        public SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>True: the panels stand side by side.</summary>
+        public bool Horizontal
+        {
+            get { return horizontal; }
+            set { horizontal = value; PerformLayout(); }
+        }
+
+        /// <summary>The size of Panel1.</summary>
+        public int SplitterPosition
+        {
+            get { return splitterPosition; }
+            set { splitterPosition = value; PerformLayout(); }
+        }
+
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return panelVisibility; }
+            set { panelVisibility = value; PerformLayout(); }
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            Rectangle area = ClientRectangle;
+            Panel1.Visible = panelVisibility != SplitPanelVisibility.Panel2;
+            Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
+            if (panelVisibility != SplitPanelVisibility.Both)
+            {
+                (Panel1.Visible ? Panel1 : Panel2).Bounds = area;
+                return;
+            }
+            if (horizontal)
+            {
+                Panel1.Bounds = new Rectangle(area.X, area.Y, splitterPosition, area.Height);
+                Panel2.Bounds = new Rectangle(area.X + splitterPosition, area.Y, area.Width - splitterPosition, area.Height);
+            }
+            else
+            {
+                Panel1.Bounds = new Rectangle(area.X, area.Y, area.Width, splitterPosition);
+                Panel2.Bounds = new Rectangle(area.X, area.Y + splitterPosition, area.Width, area.Height - splitterPosition);
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}
