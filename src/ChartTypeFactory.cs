@@ -348,7 +348,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 2://二维百分比堆积条形图
+					case 3://二维百分比堆积条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -382,7 +382,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 3://三维条形图
+					case 4://三维条形图
 						#region
 						// The 3D cases switch the diagram to XYDiagram3D and enable rotation,
 						// zooming and scrolling at runtime. They also add a Label element whose
@@ -431,7 +431,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 4://三维堆积条形图
+					case 5://三维堆积条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -476,7 +476,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 5://三维百分比堆积条形图
+					case 6://三维百分比堆积条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -521,7 +521,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 6://三位梯形条形图
+					case 7://三位梯形条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -566,7 +566,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 7://点状图
+					case 8://点状图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -600,7 +600,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 8://折线图
+					case 9://折线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -635,7 +635,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 9://三维折线图
+					case 2://三维折线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
