@@ -157,9 +157,10 @@ namespace OptionChart
             {
                 foreach (XElement xe in items)
                 {
-                    // If the model fetch or parse failed for this ID, ds is null and reading
-                    // ds.Name below throws.
+                    // If the model fetch or parse failed for this ID, ds is null and the source,
+                    // already reported, is left out.
                     DataSource ds = _DataSources.Find(source => source.ID == xe.Attribute("ID").Value);
+                    if (ds == null) continue;
                     DataSource e = new DataSource();
                     e.Field=new List<Fields>();
                     //数据源的字段

@@ -236,25 +236,25 @@ namespace OptionChart
         public string ServerIP
         {
             get { return FServerIP; }
-            set { FServerIP = value; }
+            set { FServerIP = value; Connection.IP = value; }
         }
 
         public string Port
         {
             get { return FPort; }
-            set { FPort = value; }
+            set { FPort = value; Connection.Port = value; }
         }
 
         public string ServerID
         {
             get { return FServerID; }
-            set { FServerID = value; }
+            set { FServerID = value; Connection.Server = value; }
         }
 
         public string XTID
         {
             get { return FXTID; }
-            set { FXTID = value; }
+            set { FXTID = value; Connection.Xtid = value; }
         }
 
         public string ChartDataSource

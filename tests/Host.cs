@@ -72,6 +72,19 @@ namespace OptionChart.Tests
             }
         }
 
+        /// <summary>Fills a save dialog's file name and saves.</summary>
+        public static void Save(Form dialog, string path)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Click(dialog, "Save");
+        }
+
+        /// <summary>The text of a message box.</summary>
+        public static string Message(Form box)
+        {
+            return Field<string>(box, "msgbox_text");
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
@@ -109,6 +122,7 @@ namespace OptionChart.Tests
             DataSet sources = new DataSet();
             sources.Tables.Add(Table("S1", new[] { "MONTH", "SALES", "COST" }, new[] { "一月", "10", "4" }, new[] { "二月", "30", "12" }, new[] { "三月", "20", "8" }));
             sources.Tables.Add(Table("S2", new[] { "DAY", "VISITS" }, new[] { "周一", "5" }, new[] { "周二", "7" }));
+            sources.Tables.Add(Table("S3", new[] { "DAY", "VISITS" }, new[] { "周一", "1" }));
             Manager = new DataSourceManagerImpl(sources);
             Component.SetContainer(Form);
             Component.SetPropertyValue("ChartDataSource", chartXml);

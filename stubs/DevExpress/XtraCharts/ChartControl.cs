@@ -53,7 +53,11 @@ namespace DevExpress.XtraCharts
         /// <summary>Reads a ChartXmlSerializer layout; it replaces the series, the diagram and the legend.</summary>
         public void LoadFromFile(string path)
         {
-            XElement chart = XElement.Load(path).Element("Chart");
+            XElement chart;
+            using (Stream file = File.OpenRead(path))
+            {
+                chart = XElement.Load(file).Element("Chart");
+            }
             Series.Clear();
             selected = null;
             foreach (XElement item in chart.Element("SeriesSerializable").Elements())
@@ -121,7 +125,7 @@ namespace DevExpress.XtraCharts
                     g.DrawRectangle(border, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
                 }
             }
-            Rectangle plot = Rectangle.Inflate(bounds, -10, -10);
+            Rectangle plot = Rectangle.FromLTRB(bounds.Left + 40, bounds.Top + 20, bounds.Right - 10, bounds.Bottom - 25);
             Rectangle legend = LayOutLegend(g, bounds, ref plot);
             if (plot.Width <= 0 || plot.Height <= 0 || Series.Count == 0)
             {

@@ -69,7 +69,7 @@ namespace DevExpress.XtraEditors
             Panel2.Visible = panelVisibility != SplitPanelVisibility.Panel1;
             if (panelVisibility != SplitPanelVisibility.Both)
             {
-                (Panel1.Visible ? Panel1 : Panel2).Bounds = area;
+                (panelVisibility == SplitPanelVisibility.Panel1 ? Panel1 : Panel2).Bounds = area;
                 return;
             }
             if (horizontal)
