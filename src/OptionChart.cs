@@ -78,6 +78,7 @@ namespace OptionChart
         void ChartView_MouseEnter(object sender, EventArgs e)
         {
             timer1.Enabled = false;
+            this.pictureEdit1.Visible = true;
         }
 
         void ChartView_MouseClick(object sender, MouseEventArgs e)
@@ -515,7 +516,7 @@ namespace OptionChart
         #region 加载控件右键菜单控制
 
         /// <summary>
-        /// The menu item toggles the top toolbar's visibility, while a CheckEdit sender sets it
+        /// The menu item toggles the bottom toolbar's visibility, while a CheckEdit sender sets it
         /// from its Checked value.
         /// </summary>
         private void ChkShowButtomBar_CheckedChanged(object sender, EventArgs e)
@@ -523,14 +524,14 @@ namespace OptionChart
             if ((sender as ToolStripDropDownItem) != null)
             {
                 ToolStripDropDownItem item = sender as ToolStripDropDownItem;
-                if (this.PanelTopToolBar.Visible)
+                if (this.PanelButtomToolBar.Visible)
                 {
-                    this.PanelTopToolBar.Visible = false;
+                    this.PanelButtomToolBar.Visible = false;
                     this.显示底部工具栏ToolStripMenuItem.Checked = false;
                 }
                 else
                 {
-                    this.PanelTopToolBar.Visible = true;
+                    this.PanelButtomToolBar.Visible = true;
                     this.显示底部工具栏ToolStripMenuItem.Checked = true;
                 }
             }
@@ -538,7 +539,7 @@ namespace OptionChart
             {
                 bool IsChecked = true;
                 IsChecked = (sender as CheckEdit).Checked;
-                this.PanelTopToolBar.Visible = IsChecked;
+                this.PanelButtomToolBar.Visible = IsChecked;
                 this.显示底部工具栏ToolStripMenuItem.Checked = IsChecked;
             }
         }
