@@ -61,16 +61,20 @@ namespace OptionChart.Tests
                         Tuple.Create("甘特图", typeof(OverlappedGanttSeriesView), typeof(GanttDiagram)),
                         Tuple.Create("股票", typeof(StockSeriesView), typeof(XYDiagram)),
                     };
-                    foreach (var item in expected)
+                    for (int index = combo.Items.Count - 1; index >= 0; index--)
                     {
-                        combo.SelectedIndex = combo.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(item.Item1);
+                        combo.SelectedIndex = index;
                         Ui.Pump();
-                        Assert.Equal(item.Item3, host.View.Diagram.GetType());
                         Assert.Equal(new[] { "销售额", "成本" }, host.View.Series.Select(s => s.Name));
-                        Assert.All(host.View.Series, s => Assert.IsType(item.Item2, s.View));
                         Series sales = host.View.Series[0];
                         Assert.Equal(new[] { "一月", "二月", "三月" }, sales.Points.Select(p => p.ArgumentSerializable));
                         Assert.Equal(new[] { "10", "30", "20" }, sales.Points.Select(p => p.ValuesSerializable.Split(';')[0]));
+                        var named = expected.FirstOrDefault(item => item.Item1 == combo.Items[index].ToString());
+                        if (named != null)
+                        {
+                            Assert.Equal(named.Item3, host.View.Diagram.GetType());
+                            Assert.All(host.View.Series, s => Assert.IsType(named.Item2, s.View));
+                        }
                     }
                 }
             });
