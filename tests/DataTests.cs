@@ -27,6 +27,7 @@ namespace OptionChart.Tests
                     Assert.Equal(new[] { "月份", "销售额", "成本" }, analysis.ChartUsedDataSources[0].Field.Select(f => f.Name));
                     Assert.Equal(new[] { true, false, false }, analysis.ChartUsedDataSources[0].Field.Select(f => f.SFHZ));
                     Assert.True(host.Get<Control>("PartsContainer").Visible);
+                    Assert.Equal("127.0.0.1", typeof(OptionChart).Assembly.GetType("OptionChart.Connection").GetProperty("IP").GetValue(null));
                 }
             });
         }
