@@ -82,53 +82,45 @@ namespace OptionChart.Tests
         [Fact]
         public void J14_TheExportComboAndMenuWriteEachFormat()
         {
-            Ui.Run(() =>
+            Host.WithChart(host =>
             {
-                using (Host host = new Host())
+                string folder = Path.Combine(host.Models, "out");
+                Directory.CreateDirectory(folder);
+                string[] combo = new[] { "a.png", "a.xls", "a.pdf", "a.html" }.Select(f => Path.Combine(folder, f)).ToArray();
+                string[] menu = new[] { "b.png", "b.xls", "b.pdf", "b.html" }.Select(f => Path.Combine(folder, f)).ToArray();
+
+                ImageComboBoxEdit export = host.Get<ImageComboBoxEdit>("ExportOption");
+                List<string> asked = Exporting(new Queue<string>(combo), () =>
                 {
-                    host.Query("S1");
-                    string folder = Path.Combine(host.Models, "out");
-                    Directory.CreateDirectory(folder);
-                    string[] combo = new[] { "a.png", "a.xls", "a.pdf", "a.html" }.Select(f => Path.Combine(folder, f)).ToArray();
-                    string[] menu = new[] { "b.png", "b.xls", "b.pdf", "b.html" }.Select(f => Path.Combine(folder, f)).ToArray();
-
-                    ImageComboBoxEdit export = host.Get<ImageComboBoxEdit>("ExportOption");
-                    List<string> asked = Exporting(new Queue<string>(combo), () =>
+                    for (int i = 1; i <= 4; i++)
                     {
-                        for (int i = 1; i <= 4; i++)
-                        {
-                            export.SelectedIndex = i;
-                            Assert.Equal(0, export.SelectedIndex);
-                        }
-                    });
-                    AssertFormats(combo);
-                    Assert.Equal(Enumerable.Repeat("文件导出成功，是否打开", 4), asked);
+                        export.SelectedIndex = i;
+                        Assert.Equal(0, export.SelectedIndex);
+                    }
+                });
+                AssertFormats(combo);
+                Assert.Equal(Enumerable.Repeat("文件导出成功，是否打开", 4), asked);
 
-                    asked = Exporting(new Queue<string>(menu), () =>
+                asked = Exporting(new Queue<string>(menu), () =>
+                {
+                    foreach (string item in new[] { "导出图片ToolStripMenuItem", "导出ExcelToolStripMenuItem", "导出PDFToolStripMenuItem", "导出HtmlToolStripMenuItem" })
                     {
-                        foreach (string item in new[] { "导出图片ToolStripMenuItem", "导出ExcelToolStripMenuItem", "导出PDFToolStripMenuItem", "导出HtmlToolStripMenuItem" })
-                        {
-                            host.Menu(item);
-                        }
-                    });
-                    AssertFormats(menu);
-                    Assert.Equal(4, asked.Count);
-                }
+                        host.Menu(item);
+                    }
+                });
+                AssertFormats(menu);
+                Assert.Equal(4, asked.Count);
             });
         }
 
         [Fact]
         public void J15_ChartImageIsAPngOfTheChart()
         {
-            Ui.Run(() =>
+            Host.WithChart(host =>
             {
-                using (Host host = new Host())
-                {
-                    host.Query("S1");
-                    Image image = host.Chart.ChartImage;
-                    Assert.Equal(ImageFormat.Png.Guid, image.RawFormat.Guid);
-                    Assert.Equal(host.View.Size, image.Size);
-                }
+                Image image = host.Chart.ChartImage;
+                Assert.Equal(ImageFormat.Png.Guid, image.RawFormat.Guid);
+                Assert.Equal(host.View.Size, image.Size);
             });
         }
     }

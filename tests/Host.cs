@@ -133,6 +133,19 @@ namespace OptionChart.Tests
             Ui.Pump();
         }
 
+        /// <summary>Runs the test on a UI thread with a host whose chart shows source S1.</summary>
+        public static void WithChart(Action<Host> test)
+        {
+            Ui.Run(() =>
+            {
+                using (Host host = new Host())
+                {
+                    host.Query("S1");
+                    test(host);
+                }
+            });
+        }
+
         public OptionChart Chart
         {
             get { return (OptionChart)Component; }

@@ -241,7 +241,7 @@ namespace DevExpress.XtraCharts
             {
                 if (rotated) g.DrawLine(Pens.Black, plot.Left, plot.Top, plot.Left, plot.Bottom);
                 else g.DrawLine(Pens.Black, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
-                Series first = Series.First(s => s.Points.Count == count || count == 1);
+                Series first = Series.OrderByDescending(s => s.Points.Count).First();
                 for (int i = 0; i < first.Points.Count; i++)
                 {
                     PointF at = place(i, min);
