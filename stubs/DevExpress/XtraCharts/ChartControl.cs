@@ -27,12 +27,13 @@ namespace DevExpress.XtraCharts
         public ChartControl()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
-            Diagram = new XYDiagram();
+            Diagram = new XYDiagram { Owner = this };
+            Legend = new Legend { Owner = this };
         }
 
         public List<Series> Series { get; } = new List<Series>();
         public Diagram Diagram { get; private set; }
-        public Legend Legend { get; private set; } = new Legend();
+        public Legend Legend { get; private set; }
         public BorderOptions BorderOptions { get; } = new BorderOptions();
         public bool RuntimeSelection { get; set; }
 
@@ -63,7 +64,7 @@ namespace DevExpress.XtraCharts
             foreach (XElement item in chart.Element("SeriesSerializable").Elements())
             {
                 XElement view = item.Element("View");
-                Series series = new Series((string)item.Attribute("Name"), (SeriesViewBase)Create(view == null ? "SideBySideBarSeriesView" : (string)view.Attribute("TypeNameSerializable")));
+                Series series = new Series((string)item.Attribute("Name"), (SeriesViewBase)Create(view == null ? "SideBySideBarSeriesView" : (string)view.Attribute("TypeNameSerializable"))) { Owner = this };
                 XElement label = item.Element("Label");
                 series.Label.Visible = label == null || (string)label.Attribute("Visible") != "false";
                 XElement points = item.Element("Points");
@@ -78,7 +79,8 @@ namespace DevExpress.XtraCharts
             }
             XElement diagram = chart.Element("Diagram");
             Diagram = diagram == null ? new SimpleDiagram() : (Diagram)Create((string)diagram.Attribute("TypeNameSerializable"));
-            Legend = new Legend();
+            Diagram.Owner = this;
+            Legend = new Legend { Owner = this };
             XElement legend = chart.Element("Legend");
             if (legend != null)
             {

@@ -11,12 +11,38 @@ namespace DevExpress.XtraCharts
 
     public enum LegendDirection { TopToBottom, BottomToTop, LeftToRight, RightToLeft }
 
-    public class Legend
+    /// <summary>A part of a chart: a change of what it shows repaints the chart that holds it.</summary>
+    public class ChartElement
     {
-        public bool Visible { get; set; } = true;
-        public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } = LegendAlignmentHorizontal.RightOutside;
-        public LegendAlignmentVertical AlignmentVertical { get; set; } = LegendAlignmentVertical.Top;
-        public LegendDirection Direction { get; set; } = LegendDirection.TopToBottom;
+        /// <summary>The element, or the ChartControl, that holds this one.</summary>
+        internal object Owner { get; set; }
+
+        protected void Set<T>(ref T field, T value)
+        {
+            field = value;
+            object owner = Owner;
+            while (owner is ChartElement)
+            {
+                owner = ((ChartElement)owner).Owner;
+            }
+            if (owner is ChartControl)
+            {
+                ((ChartControl)owner).Invalidate();
+            }
+        }
+    }
+
+    public class Legend : ChartElement
+    {
+        private bool visible = true;
+        private LegendAlignmentHorizontal alignmentHorizontal = LegendAlignmentHorizontal.RightOutside;
+        private LegendAlignmentVertical alignmentVertical = LegendAlignmentVertical.Top;
+        private LegendDirection direction = LegendDirection.TopToBottom;
+
+        public bool Visible { get { return visible; } set { Set(ref visible, value); } }
+        public LegendAlignmentHorizontal AlignmentHorizontal { get { return alignmentHorizontal; } set { Set(ref alignmentHorizontal, value); } }
+        public LegendAlignmentVertical AlignmentVertical { get { return alignmentVertical; } set { Set(ref alignmentVertical, value); } }
+        public LegendDirection Direction { get { return direction; } set { Set(ref direction, value); } }
     }
 
     public class BorderOptions
@@ -48,36 +74,51 @@ namespace DevExpress.XtraCharts
         }
     }
 
-    public class SeriesLabelBase
+    public class SeriesLabelBase : ChartElement
     {
-        public bool Visible { get; set; } = true;
+        private bool visible = true;
+
+        public bool Visible { get { return visible; } set { Set(ref visible, value); } }
     }
 
-    public class Series
+    public class Series : ChartElement
     {
+        private bool visible = true;
+
         public Series(string name, SeriesViewBase view)
         {
             Name = name;
             View = view;
+            Label.Owner = this;
         }
 
         public string Name { get; set; }
-        public bool Visible { get; set; } = true;
+        public bool Visible { get { return visible; } set { Set(ref visible, value); } }
         public SeriesLabelBase Label { get; } = new SeriesLabelBase();
         public List<SeriesPoint> Points { get; } = new List<SeriesPoint>();
         public SeriesViewBase View { get; private set; }
     }
 
-    public class AxisTitle
+    public class AxisTitle : ChartElement
     {
-        public string Text { get; set; }
-        public bool Visible { get; set; }
+        private string text;
+        private bool visible;
+
+        public string Text { get { return text; } set { Set(ref text, value); } }
+        public bool Visible { get { return visible; } set { Set(ref visible, value); } }
     }
 
-    public class AxisBase
+    public class AxisBase : ChartElement
     {
+        private bool visible = true;
+
+        public AxisBase()
+        {
+            Title.Owner = this;
+        }
+
         public string Name { get; set; }
-        public bool Visible { get; set; } = true;
+        public bool Visible { get { return visible; } set { Set(ref visible, value); } }
         public AxisTitle Title { get; } = new AxisTitle();
     }
 
@@ -113,15 +154,25 @@ namespace DevExpress.XtraCharts
         }
     }
 
-    public class Diagram
+    public class Diagram : ChartElement
     {
     }
 
     public class XYDiagram : Diagram
     {
-        public bool Rotated { get; set; }
-        public bool EnableZooming { get; set; }
-        public bool EnableScrolling { get; set; }
+        private bool rotated;
+        private bool enableZooming;
+        private bool enableScrolling;
+
+        public XYDiagram()
+        {
+            AxisX.Owner = this;
+            AxisY.Owner = this;
+        }
+
+        public bool Rotated { get { return rotated; } set { Set(ref rotated, value); } }
+        public bool EnableZooming { get { return enableZooming; } set { Set(ref enableZooming, value); } }
+        public bool EnableScrolling { get { return enableScrolling; } set { Set(ref enableScrolling, value); } }
         public AxisX AxisX { get; } = new AxisX();
         public AxisY AxisY { get; } = new AxisY();
         public List<SecondaryAxisX> SecondaryAxesX { get; } = new List<SecondaryAxisX>();
