@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraEditors.SplitContainerControl: two panels, side by side or one
-// above the other, either of which can be hidden.
+// above the other, either of which can be hidden; the user drags the splitter between them.
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -27,6 +28,9 @@ namespace DevExpress.XtraEditors
 
     public class SplitContainerControl : Control, ISupportInitialize
     {
+        /// <summary>The width of the splitter bar between the panels.</summary>
+        private const int SplitterWidth = 5;
+
         private bool horizontal = true;
         private int splitterPosition;
         private SplitPanelVisibility panelVisibility = SplitPanelVisibility.Both;
@@ -75,12 +79,31 @@ namespace DevExpress.XtraEditors
             if (horizontal)
             {
                 Panel1.Bounds = new Rectangle(area.X, area.Y, splitterPosition, area.Height);
-                Panel2.Bounds = new Rectangle(area.X + splitterPosition, area.Y, area.Width - splitterPosition, area.Height);
+                Panel2.Bounds = new Rectangle(area.X + splitterPosition + SplitterWidth, area.Y, area.Width - splitterPosition - SplitterWidth, area.Height);
             }
             else
             {
                 Panel1.Bounds = new Rectangle(area.X, area.Y, area.Width, splitterPosition);
-                Panel2.Bounds = new Rectangle(area.X, area.Y + splitterPosition, area.Width, area.Height - splitterPosition);
+                Panel2.Bounds = new Rectangle(area.X, area.Y + splitterPosition + SplitterWidth, area.Width, area.Height - splitterPosition - SplitterWidth);
+            }
+        }
+
+        /// <summary>The splitter bar is the only part of the container that the panels leave uncovered.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawBorder3D(e.Graphics, horizontal
+                ? new Rectangle(splitterPosition, 0, SplitterWidth, Height)
+                : new Rectangle(0, splitterPosition, Width, SplitterWidth), Border3DStyle.Raised);
+        }
+
+        /// <summary>A drag that starts on the bar moves it: the container holds the mouse from the press on.</summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (e.Button == MouseButtons.Left && panelVisibility == SplitPanelVisibility.Both)
+            {
+                SplitterPosition = Math.Max(0, Math.Min((horizontal ? e.X : e.Y) - SplitterWidth / 2, (horizontal ? Width : Height) - SplitterWidth));
             }
         }
 
