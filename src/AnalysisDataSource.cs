@@ -174,8 +174,10 @@ namespace OptionChart
                     foreach (XElement xeusedfield in querydatasourcefield)
                     {
                         // Marks the model's field as chosen. A saved field whose ID is not in the
-                        // model gives null from Find and throws.
-                        ds.Field.Find(fields => fields.ID == xeusedfield.Attribute("ID").Value).Select = true;
+                        // model gives null from Find and is left out.
+                        Fields modelfield = ds.Field.Find(fields => fields.ID == xeusedfield.Attribute("ID").Value);
+                        if (modelfield == null) continue;
+                        modelfield.Select = true;
 
                         Fields f = new Fields();
                         f.ID = xeusedfield.Attribute("ID").Value;

@@ -99,8 +99,8 @@ namespace OptionChart
         }
 
         /// <summary>
-        /// Reuses a table of the same name by clearing its rows and columns, so the old schema is
-        /// fully replaced; otherwise adds a new table.
+        /// Reuses a table of the same name by clearing its rows, key and columns, so the old schema
+        /// is fully replaced; otherwise adds a new table. Fields marked ispk="1" become its key.
         /// </summary>
         private void createTable()
         {
@@ -109,6 +109,7 @@ namespace OptionChart
             {
                 Table.Clear();
                 Table.Rows.Clear();
+                Table.PrimaryKey = null;
                 Table.Columns.Clear();
             }
             else
@@ -131,6 +132,9 @@ namespace OptionChart
                     continue;
             }
             DataColumn[] cs = new DataColumn[FPKList.Count];
+            FPKList.CopyTo(cs);
+            FPKList.Clear();
+            Table.PrimaryKey = cs;
         }
 
         /// <summary>
@@ -192,7 +196,9 @@ namespace OptionChart
                 {
                     DataRow aRow = FDataset.Tables[FTableName].NewRow();
                     aRow.BeginEdit();
-                    fillSingleRecord(aRow);
+                    // An empty row element has no end tag, so it stays an empty row.
+                    if (!FReader.IsEmptyElement)
+                        fillSingleRecord(aRow);
                     aRow.EndEdit();
                     FDataset.Tables[FTableName].Rows.Add(aRow);
                     continue;

@@ -86,7 +86,6 @@ namespace OptionChart
 			
 			try
 			{
-				xml = XElement.Load("C:\\Documents and Settings\\Administrator\\桌面\\ddd.xml").ToString();
 				 XElement xele = XElement.Parse(xml);
 				// Expects a Chart element containing SeriesSerializable directly under the root.
 				// If either is missing, the lookup throws, and the exception is rethrown below.
@@ -173,8 +172,8 @@ namespace OptionChart
 										// with the current field's column, used as the value. Both
 										// are converted to text. A DBNull cell becomes an empty
 										// string. If no field is flagged SFHZ, hzid stays empty
-										// and the row lookup uses an empty column name.
-										SeriesXY_Value sxv = new SeriesXY_Value(dr[hzid].ToString(), dr[fields.ID].ToString());
+										// and every argument is an empty string.
+										SeriesXY_Value sxv = new SeriesXY_Value(hzid == "" ? "" : dr[hzid].ToString(), dr[fields.ID].ToString());
 										Values.Add(sxv);
 									}
 									// Series are keyed by field name across all data sources. Two

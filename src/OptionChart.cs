@@ -40,6 +40,7 @@ namespace OptionChart
 
         private System.Windows.Forms.Control parent = null;
         private LargeViewChart largeviewchart = null;
+        private static readonly ImageFormat[] ImageFilterFormats = { ImageFormat.Png, ImageFormat.Bmp, ImageFormat.Jpeg, ImageFormat.Gif }; //导出图片筛选器的格式
 
         private DataSet _MainDataSet;
         private string FServerIP;
@@ -290,6 +291,7 @@ namespace OptionChart
             {
                 Stream stream = new MemoryStream();
                 ChartView.ExportToImage(stream, ImageFormat.Png);
+                stream.Position = 0;
                 _ChartImage = System.Drawing.Image.FromStream(stream);
                 return _ChartImage;
             }
@@ -454,7 +456,8 @@ namespace OptionChart
         private void MakePieChart()
         {
             // The pie panel is emptied and a fresh ChartControl is added even when no series is
-            // selected. In that case the panel shows an empty chart.
+            // selected. In that case the panel shows an empty chart. The previous pie is disposed.
+            foreach (Control old in PieChartContainer.Controls.Cast<Control>().ToArray()) old.Dispose();
             PieChartContainer.Controls.Clear();
             ChartControl pieChart = new ChartControl();
             pieChart.BackColor = Color.Transparent;
@@ -633,9 +636,9 @@ namespace OptionChart
 
         private void 坐标轴倒置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // These axis handlers cast the diagram to XYDiagram, so they assume a chart type that
-            // has XY axes.
-            if (ChartView.Series.Count > 0)
+            // These axis handlers act only on an XYDiagram; a chart type without XY axes ignores
+            // them.
+            if (ChartView.Series.Count > 0 && ChartView.Diagram is XYDiagram)
             {
                 if (this.坐标轴倒置ToolStripMenuItem.Checked)
                 {
@@ -653,7 +656,7 @@ namespace OptionChart
 
         private void 显示X轴ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ChartView.Series.Count > 0)
+            if (ChartView.Series.Count > 0 && ChartView.Diagram is XYDiagram)
             {
                 // The menu caption itself is the state: "取消X轴" means the axis is currently shown.
                 if (this.显示X轴ToolStripMenuItem.Text == "取消X轴")
@@ -671,7 +674,7 @@ namespace OptionChart
 
         private void 取消Y轴ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ChartView.Series.Count > 0)
+            if (ChartView.Series.Count > 0 && ChartView.Diagram is XYDiagram)
             {
                 if (this.取消Y轴ToolStripMenuItem.Text == "取消Y轴")
                 {
@@ -1028,9 +1031,8 @@ namespace OptionChart
                     if (saveFile.ShowDialog() == DialogResult.OK)
                     {
                         string fileName1 = saveFile.FileName;
-                        // Every image filter choice is written as PNG, whatever extension was
-                        // picked.
-                        ChartView.ExportToImage(fileName1, ImageFormat.Png);
+                        // The image is written in the format of the chosen filter.
+                        ChartView.ExportToImage(fileName1, ImageFilterFormats[saveFile.FilterIndex - 1]);
                         IsOpenFile(fileName1);
                     }
                 }
@@ -1115,7 +1117,7 @@ namespace OptionChart
                             if (saveFile.ShowDialog() == DialogResult.OK)
                             {
                                 string fileName1 = saveFile.FileName;
-                                ChartView.ExportToImage(fileName1, ImageFormat.Png);
+                                ChartView.ExportToImage(fileName1, ImageFilterFormats[saveFile.FilterIndex - 1]);
                                 IsOpenFile(fileName1);
                             }
                             break;
@@ -1172,12 +1174,14 @@ namespace OptionChart
             else
             {
                 // The current parent is saved before the large view opens so the control can be
-                // put back later. ShowDialog blocks until that view closes.
+                // put back later. ShowDialog blocks until that view closes; the view is disposed
+                // once the control is back in its parent.
                 parent = this.Parent;
                 OptionChart chart = this;
                 largeviewchart = new LargeViewChart(chart);
                 largeviewchart.TopMost = true;
                 largeviewchart.ShowDialog();
+                if (this.Parent != largeviewchart) largeviewchart.Dispose();
             }
         }
     }

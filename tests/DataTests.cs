@@ -33,11 +33,13 @@ namespace OptionChart.Tests
         }
 
         [Fact]
-        public void J2_ThePiePanelFollowsIsShowPieChart_AndABrokenModelIsReportedAndLeftOut()
+        public void J2_ThePiePanelFollowsIsShowPieChart_AndABrokenModelOrAFieldNotInTheModelIsLeftOut()
         {
             Ui.Run(() =>
             {
-                using (Host host = new Host(Host.TwoSources.Replace("IsShowPieChart=\"true\"", "IsShowPieChart=\"false\""), initialize: false))
+                string chart = Host.TwoSources.Replace("IsShowPieChart=\"true\"", "IsShowPieChart=\"false\"")
+                    .Replace("<Field ID=\"COST\"", "<Field ID=\"GONE\" Name=\"旧\" SFHZ=\"false\"/><Field ID=\"COST\"");
+                using (Host host = new Host(chart, initialize: false))
                 {
                     File.WriteAllText(Path.Combine(host.Models, "S2.xml"), "<model><dataObject>");
                     List<string> messages = new List<string>();
@@ -48,6 +50,7 @@ namespace OptionChart.Tests
                     Assert.Single(messages);
                     Assert.StartsWith("解析数据模型出错：", messages[0]);
                     Assert.Equal(new[] { "S1" }, host.Chart.AnalysisClass.DataSources.Select(d => d.ID));
+                    Assert.Equal(new[] { "MONTH", "SALES", "COST" }, host.Chart.AnalysisClass.ChartUsedDataSources.Single().Field.Select(f => f.ID));
                 }
             });
         }
@@ -113,6 +116,12 @@ namespace OptionChart.Tests
                     Assert.Same(diagram.SecondaryAxesY.Single(), visits.AxisY);
                     Assert.Null(((XYDiagramSeriesViewBase)sales.View).AxisX);
                     Assert.Equal(new[] { "销售额", "成本", "访问量" }, host.Get<FlowLayoutPanel>("FlowPanelCheck").Controls.Cast<Control>().Select(c => c.Text));
+
+                    // A source with no X field: its points get empty arguments.
+                    host.Chart.AnalysisClass.AddDataSource("S3", "无轴");
+                    host.Chart.AnalysisClass.AddDataSourceOfField("S3", "VISITS", "访问二");
+                    host.Query("S3");
+                    Assert.Equal(new[] { "" }, host.View.GetSeriesByName("访问二").Points.Select(p => p.ArgumentSerializable));
                 }
             });
         }

@@ -121,6 +121,14 @@ namespace OptionChart.Tests
                     Assert.True(toggle.Item4());
                     Assert.Equal(toggle.Item2, item.Text);
                 }
+
+                // A chart without XY axes ignores the axis items.
+                host.Get<ImageComboBoxEdit>("imageComboBoxEdit1").EditValue = 14;
+                foreach (string item in new[] { "坐标轴倒置ToolStripMenuItem", "显示X轴ToolStripMenuItem", "取消Y轴ToolStripMenuItem" })
+                {
+                    host.Menu(item);
+                }
+                Assert.Equal("取消X轴", host.Get<ToolStripMenuItem>("显示X轴ToolStripMenuItem").Text);
             });
         }
 
