@@ -21,8 +21,8 @@ namespace OptionChart
 {
     public partial class OptionChart : UserControl, ClassDefine.IComponent, IOptionChart
     {
-        private const int MainPathWidth = 720;     //主面板宽度
-        private const int SplitPostision = 560;    //分割线位置，也就是显示图标控制面板的大小
+        private const int MainPanelWidth = 720;    //主面板宽度
+        private const int SplitPosition = 560;     //分割线位置，也就是显示图标控制面板的大小
         private ChartTypeFactory ChartTypeFactory = new ChartTypeFactory(); //统计图类型创建工厂
         public AnalysisDataSource AnalysisClass = null;                //统计图数据源解析
         private DevExpress.XtraCharts.ChartControl ChartView = new ChartControl();
@@ -73,8 +73,6 @@ namespace OptionChart
 
         void ChartView_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Rectangle rect = new Rectangle(new Point(new Size(50, 50)), new Size(50, 50));
-
         }
         void ChartView_MouseEnter(object sender, EventArgs e)
         {
@@ -344,7 +342,7 @@ namespace OptionChart
             ChartView.BorderOptions.Color = Color.Transparent;
             // Secondary axes and series check boxes must be rebuilt after every load, because
             // LoadFromFile replaces the diagram and the series.
-            CreatMutilSeriers(this.ChartTypeFactory.SeriesInfos);
+            CreateMultiSeries(this.ChartTypeFactory.SeriesInfos);
             if (this.ChartTypeFactory.SeriesInfos.Count > 0)
             {
                 ChartRightKey.Enabled = true;
@@ -524,9 +522,8 @@ namespace OptionChart
         /// </summary>
         private void ChkShowButtomBar_CheckedChanged(object sender, EventArgs e)
         {
-            if ((sender as ToolStripDropDownItem) != null)
+            if (sender is ToolStripDropDownItem)
             {
-                ToolStripDropDownItem item = sender as ToolStripDropDownItem;
                 if (this.PanelButtomToolBar.Visible)
                 {
                     this.PanelButtomToolBar.Visible = false;
@@ -540,8 +537,7 @@ namespace OptionChart
             }
             else
             {
-                bool IsChecked = true;
-                IsChecked = (sender as CheckEdit).Checked;
+                bool IsChecked = (sender as CheckEdit).Checked;
                 this.PanelButtomToolBar.Visible = IsChecked;
                 this.显示底部工具栏ToolStripMenuItem.Checked = IsChecked;
             }
@@ -549,11 +545,11 @@ namespace OptionChart
 
         private void ChkShowProperty_CheckedChanged(object sender, EventArgs e)
         {
-            int leftwith;
+            int extraWidth;
             // Two senders reach this method: a menu item toggles the current state, and the check
             // box applies its own Checked value. The menu item and the check box are kept in step
             // either way.
-            if ((sender as ToolStripDropDownItem) != null)
+            if (sender is ToolStripDropDownItem)
             {
                 if (this.MainPanel.PanelVisibility == DevExpress.XtraEditors.SplitPanelVisibility.Both)
                 {
@@ -566,8 +562,8 @@ namespace OptionChart
                     // The splitter is moved by however much the panel exceeds 720 px. For example,
                     // a width of 900 gives a splitter position of 560 + 180 = 740, so the control
                     // panel keeps the same width.
-                    leftwith = this.MainPanel.Width - MainPathWidth; //以主面板的宽度－720;
-                    this.MainPanel.SplitterPosition = SplitPostision + leftwith;
+                    extraWidth = this.MainPanel.Width - MainPanelWidth; //以主面板的宽度－720;
+                    this.MainPanel.SplitterPosition = SplitPosition + extraWidth;
                     this.MainPanel.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
                     this.ChkShowProperty.Checked = true;
                     this.显示样式编辑栏ToolStripMenuItem.Checked = true;
@@ -575,12 +571,11 @@ namespace OptionChart
             }
             else
             {
-                bool IsChecked = true;
-                IsChecked = (sender as CheckEdit).Checked;
+                bool IsChecked = (sender as CheckEdit).Checked;
                 if (IsChecked)
                 {
-                    leftwith = this.MainPanel.Width - MainPathWidth; //以主面板的宽度－720;
-                    this.MainPanel.SplitterPosition = SplitPostision + leftwith;
+                    extraWidth = this.MainPanel.Width - MainPanelWidth; //以主面板的宽度－720;
+                    this.MainPanel.SplitterPosition = SplitPosition + extraWidth;
                     this.MainPanel.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
                     this.显示样式编辑栏ToolStripMenuItem.Checked = true;
                 }
@@ -605,7 +600,7 @@ namespace OptionChart
                 string filepath = this.ChartTypeFactory.MadeTypeSeries(seriesID);
                 ChartView.LoadFromFile(filepath);
                 ChartView.RuntimeSelection = true;
-                CreatMutilSeriers(this.ChartTypeFactory.SeriesInfos);
+                CreateMultiSeries(this.ChartTypeFactory.SeriesInfos);
                 ChartRightKey.Enabled = true;
             }
         }
@@ -788,7 +783,7 @@ namespace OptionChart
         /// group stays on the primary axes. It only runs for an XYDiagram with more than one entry.
         /// With three entries, two secondary axis pairs are added.
         /// </summary>
-        private void CreatMutilSeriers(Dictionary<string, SeriesInfo> SeriesInfos)
+        private void CreateMultiSeries(Dictionary<string, SeriesInfo> SeriesInfos)
         {
             //处理Y轴分离情况:主轴不设置
             int No = 0;
@@ -800,19 +795,18 @@ namespace OptionChart
                     {
                         XYDiagram diagram = ChartView.Diagram as XYDiagram;
                         SeriesInfo info = kvp.Value;
-                        string aliseries = info.AxisY;
                         // AxisY holds a ';'-separated list of series names, and every series in
                         // that list is moved onto the same axis pair. The same string also serves
                         // as the axis name and title.
-                        string[] SeriersN = aliseries.Split(new char[]{';'});
+                        string[] seriesNames = info.AxisY.Split(new char[]{';'});
                         SecondaryAxisX axisx=null;
                         SecondaryAxisY axisy=null;
 
-                        for (int j = 0; j < SeriersN.Length; j++)
+                        for (int j = 0; j < seriesNames.Length; j++)
                         {
                             // GetSeriesByName returns null when a listed name matches no series,
                             // so each name must exist in the chart that was just loaded.
-                            Series s = ChartView.GetSeriesByName(SeriersN[j]);
+                            Series s = ChartView.GetSeriesByName(seriesNames[j]);
 
                             // The axis pair is created only on the first name of the group. Later
                             // names reuse the same axisx and axisy instances.
@@ -1030,10 +1024,10 @@ namespace OptionChart
                     saveFile.Filter = "PNG图像|*.png|Bmp图像|*.bmp|Jpeg图像|*.jpeg|Gif图像|*.gif";
                     if (saveFile.ShowDialog() == DialogResult.OK)
                     {
-                        string fileName1 = saveFile.FileName;
+                        string fileName = saveFile.FileName;
                         // The image is written in the format of the chosen filter.
-                        ChartView.ExportToImage(fileName1, ImageFilterFormats[saveFile.FilterIndex - 1]);
-                        IsOpenFile(fileName1);
+                        ChartView.ExportToImage(fileName, ImageFilterFormats[saveFile.FilterIndex - 1]);
+                        IsOpenFile(fileName);
                     }
                 }
 
@@ -1042,9 +1036,9 @@ namespace OptionChart
                     saveFile.Filter = "Excel文件|*.xls";
                     if (saveFile.ShowDialog() == DialogResult.OK)
                     {
-                        string fileName2 = saveFile.FileName;
-                        ChartView.ExportToXls(fileName2);
-                        IsOpenFile(fileName2);
+                        string fileName = saveFile.FileName;
+                        ChartView.ExportToXls(fileName);
+                        IsOpenFile(fileName);
                     }
                 }
 
@@ -1053,9 +1047,9 @@ namespace OptionChart
                     saveFile.Filter = "PDF文件|*.pdf";
                     if (saveFile.ShowDialog() == DialogResult.OK)
                     {
-                        string fileName3 = saveFile.FileName;
-                        ChartView.ExportToPdf(fileName3);
-                        IsOpenFile(fileName3);
+                        string fileName = saveFile.FileName;
+                        ChartView.ExportToPdf(fileName);
+                        IsOpenFile(fileName);
                     }
                 }
 
@@ -1064,9 +1058,9 @@ namespace OptionChart
                     saveFile.Filter = "Html网页文件|*.html";
                     if (saveFile.ShowDialog() == DialogResult.OK)
                     {
-                        string fileName4 = saveFile.FileName;
-                        ChartView.ExportToHtml(fileName4);
-                        IsOpenFile(fileName4);
+                        string fileName = saveFile.FileName;
+                        ChartView.ExportToHtml(fileName);
+                        IsOpenFile(fileName);
                     }
                 }
             }
@@ -1116,36 +1110,36 @@ namespace OptionChart
                             saveFile.Filter = "PNG图像|*.png|Bmp图像|*.bmp|Jpeg图像|*.jpeg|Gif图像|*.gif";
                             if (saveFile.ShowDialog() == DialogResult.OK)
                             {
-                                string fileName1 = saveFile.FileName;
-                                ChartView.ExportToImage(fileName1, ImageFilterFormats[saveFile.FilterIndex - 1]);
-                                IsOpenFile(fileName1);
+                                string fileName = saveFile.FileName;
+                                ChartView.ExportToImage(fileName, ImageFilterFormats[saveFile.FilterIndex - 1]);
+                                IsOpenFile(fileName);
                             }
                             break;
                         case "导出Excel":
                             saveFile.Filter = "Excel文件|*.xls";
                             if (saveFile.ShowDialog() == DialogResult.OK)
                             {
-                                string fileName2 = saveFile.FileName;
-                                ChartView.ExportToXls(fileName2);
-                                IsOpenFile(fileName2);
+                                string fileName = saveFile.FileName;
+                                ChartView.ExportToXls(fileName);
+                                IsOpenFile(fileName);
                             }
                             break;
                         case "导出PDF":
                             saveFile.Filter = "PDF文件|*.pdf";
                             if (saveFile.ShowDialog() == DialogResult.OK)
                             {
-                                string fileName3 = saveFile.FileName;
-                                ChartView.ExportToPdf(fileName3);
-                                IsOpenFile(fileName3);
+                                string fileName = saveFile.FileName;
+                                ChartView.ExportToPdf(fileName);
+                                IsOpenFile(fileName);
                             }
                             break;
                         case "导出Html":
                             saveFile.Filter = "Html网页文件|*.html";
                             if (saveFile.ShowDialog() == DialogResult.OK)
                             {
-                                string fileName4 = saveFile.FileName;
-                                ChartView.ExportToHtml(fileName4);
-                                IsOpenFile(fileName4);
+                                string fileName = saveFile.FileName;
+                                ChartView.ExportToHtml(fileName);
+                                IsOpenFile(fileName);
                             }
                             break;
                     }
@@ -1177,8 +1171,7 @@ namespace OptionChart
                 // put back later. ShowDialog blocks until that view closes; the view is disposed
                 // once the control is back in its parent.
                 parent = this.Parent;
-                OptionChart chart = this;
-                largeviewchart = new LargeViewChart(chart);
+                largeviewchart = new LargeViewChart(this);
                 largeviewchart.TopMost = true;
                 largeviewchart.ShowDialog();
                 if (this.Parent != largeviewchart) largeviewchart.Dispose();
