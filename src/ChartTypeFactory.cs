@@ -28,7 +28,7 @@ namespace OptionChart
 	public class ChartTypeFactory
 	{
 
-		private string _pramr;
+		private string _whereCondition;
 		private string ip = string.Empty;
 		private string service = string.Empty;
 		private string port = string.Empty;
@@ -51,7 +51,7 @@ namespace OptionChart
 		/// <summary>
 		/// 调用方法生成图表Chart的xml文件并返回其路径
 		/// </summary>
-		public string MakeChartStreamByXml(DataSourceManagerImpl _DataSoueceControl,string xml ,AnalysisDataSource AnalysisClass, string ip,string service,string port,string xtid,string pramr)
+		public string MakeChartStreamByXml(DataSourceManagerImpl _DataSoueceControl,string xml ,AnalysisDataSource AnalysisClass, string ip,string service,string port,string xtid,string whereCondition)
 		{
             this.AnalysisClass = AnalysisClass;
 			// Both dictionaries are recreated on every call so that data from a previous chart
@@ -60,7 +60,7 @@ namespace OptionChart
 			Series = new Dictionary<string, List<SeriesXY_Value>>();
 			SeriesInfos = new Dictionary<string, SeriesInfo>();
 
-			_pramr = pramr;
+			_whereCondition = whereCondition;
 			this.ip = ip;
 			this.service = service;
 			this.port = port;
@@ -72,8 +72,7 @@ namespace OptionChart
 			Series = MadeSeries(_DataSoueceControl, xml);
 			// AnalysisClass.Type selects the chart layout. The return value is the saved file's
 			// path, or null when the type has no case or the save fails.
-			string Template = MadeTypeSeries(AnalysisClass.Type);
-            return Template;
+			return MadeTypeSeries(AnalysisClass.Type);
 		}
 
 
@@ -128,10 +127,10 @@ namespace OptionChart
 				// later written with an empty SeriesSerializable.
 				if (AnalysisClass.ChartUsedDataSources.Count > 0)
 				{
-					foreach (DataSource dbarray in AnalysisClass.ChartUsedDataSources)
+					foreach (DataSource dataSource in AnalysisClass.ChartUsedDataSources)
 					{
-						 string SeriesName = dbarray.Name;
-						 string SeriesDataSource = dbarray.ID;
+						 string SeriesName = dataSource.Name;
+						 string SeriesDataSource = dataSource.ID;
 						 SeriesInfo series = new SeriesInfo();
 						 series.Name = SeriesName;
 						 series.DataSource =SeriesDataSource;
@@ -145,12 +144,12 @@ namespace OptionChart
 							// Only the first field flagged SFHZ becomes the X axis. Any later
 							// flagged fields are ignored here, and the next loop leaves them out
 							// of the value series too.
-							for (int i = 0; i < dbarray.Field.Count; i++)
+							for (int i = 0; i < dataSource.Field.Count; i++)
 							{
-								if (dbarray.Field[i].SFHZ)
+								if (dataSource.Field[i].SFHZ)
 								{
-									hzid = dbarray.Field[i].ID;
-									series.AxisX = dbarray.Field[i].Name;
+									hzid = dataSource.Field[i].ID;
+									series.AxisX = dataSource.Field[i].Name;
 									break;
 								}
 							}
@@ -158,7 +157,7 @@ namespace OptionChart
 
 							// Each non-SFHZ field becomes its own series with one point per table
 							// row, in row order.
-							foreach (Fields fields in dbarray.Field)
+							foreach (Fields fields in dataSource.Field)
 							{
 								if (!fields.SFHZ)
 								{
@@ -227,8 +226,7 @@ namespace OptionChart
 				{
 					foreach (XElement element in elements)
 					{
-						XElement xee = element;
-						dt.Columns.Add(xee.Attribute("name").Value, System.Type.GetType("System.String"));
+						dt.Columns.Add(element.Attribute("name").Value, System.Type.GetType("System.String"));
 					}
 				}
 				IEnumerable<XElement> rows = from e in root.Element("rows").Elements() select e;
@@ -236,8 +234,7 @@ namespace OptionChart
 				{
 					foreach (XElement row in rows)
 					{
-						XElement xe = row;
-						IEnumerable<XElement> cells = from e in xe.Elements() select e;
+						IEnumerable<XElement> cells = from e in row.Elements() select e;
 						DataRow dr = dt.Rows.Add();
 						if (cells.Count() > 0)
 						{
@@ -268,8 +265,8 @@ namespace OptionChart
 		/// Each case writes a ChartXmlSerializer document with three parts: a diagram for the chart
 		/// family, a SeriesTemplate view, and one SeriesSerializable item per entry in Series.
 		/// Items are numbered Item1, Item2 and onward in dictionary enumeration order. The view
-		/// type named in SeriesTemplate is repeated in every item, so change both together. Cases 0
-		/// to 38 are handled; any other type leaves the result null.
+		/// type named in SeriesTemplate is repeated in every item, so change both together. Every
+		/// ChartTypes.Types value, 0 to 38, has a case; any other type leaves the result null.
 		/// </summary>
 		public string MadeTypeSeries(int type)
 		{
@@ -279,9 +276,9 @@ namespace OptionChart
 			if (Series != null && SeriesInfos != null)
 			{
 				XElement xele = null;
-				switch (type)
+				switch ((ChartTypes.Types)type)
 				{
-					case 0://条形图
+					case ChartTypes.Types.Bar://条形图
 						#region
 						// The plain bar chart is the only XY case with no SeriesTemplate and no
 						// per-item View, so its bar appearance comes from the chart's default
@@ -313,7 +310,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 1://二维堆积条形图
+					case ChartTypes.Types.Bar_Stacked://二维堆积条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -347,7 +344,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 3://二维百分比堆积条形图
+					case ChartTypes.Types.Bar_Stacked_100://二维百分比堆积条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -381,7 +378,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 4://三维条形图
+					case ChartTypes.Types.Bar_3D://三维条形图
 						#region
 						// The 3D cases switch the diagram to XYDiagram3D and enable rotation,
 						// zooming and scrolling at runtime. They also add a Label element whose
@@ -430,7 +427,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 5://三维堆积条形图
+					case ChartTypes.Types.Bar_3D_Stacked://三维堆积条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -475,7 +472,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 6://三维百分比堆积条形图
+					case ChartTypes.Types.Bar_3D_Stacked_100://三维百分比堆积条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -520,7 +517,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 7://三位梯形条形图
+					case ChartTypes.Types.Manhattan_Bar://三位梯形条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -565,7 +562,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 8://点状图
+					case ChartTypes.Types.Point://点状图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -599,7 +596,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 9://折线图
+					case ChartTypes.Types.Line://折线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -634,7 +631,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 2://三维折线图
+					case ChartTypes.Types.Line3D://三维折线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -679,7 +676,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 10://梯形折线图
+					case ChartTypes.Types.StepLine://梯形折线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -713,7 +710,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 11://曲线图
+					case ChartTypes.Types.Spine://曲线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -747,7 +744,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 12://三维梯形折线图
+					case ChartTypes.Types.StepLine3D://三维梯形折线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -792,7 +789,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 13://三维曲线图
+					case ChartTypes.Types.Spine3D://三维曲线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -837,7 +834,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 14://饼图
+					case ChartTypes.Types.Pie://饼图
 						#region
 						// Pie and doughnut cases have no XY axes. Their points come from
 						// GetPieDataXml, which adds the SeriesPointID attribute that the other
@@ -878,7 +875,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 15://圆环图
+					case ChartTypes.Types.Doughnut://圆环图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -904,9 +901,9 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					// Case 17 comes before case 16 here. The switch matches by value, so the order
-					// of cases has no effect.
-					case 17://三维圆环图
+					// Doughnut3D (17) comes before Pie3D (16) here. The switch matches by value, so
+					// the order of cases has no effect.
+					case ChartTypes.Types.Doughnut3D://三维圆环图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -939,7 +936,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 16://三维饼图
+					case ChartTypes.Types.Pie3D://三维饼图
 						#region
 						// The 3D pie uses a SimpleDiagram3D with fixed zoom and scroll. It also
 						// sets a fixed starting orientation, written as a 4x4 matrix of 16
@@ -993,7 +990,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 18://区域图
+					case ChartTypes.Types.Area://区域图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1027,7 +1024,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 19://堆积区域图
+					case ChartTypes.Types.Area_Stack://堆积区域图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1063,7 +1060,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 20://二维百分比堆积区域图
+					case ChartTypes.Types.Area_Stack_100://二维百分比堆积区域图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1099,7 +1096,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 21://平滑曲线图
+					case ChartTypes.Types.SpineArea://平滑曲线图
 						#region
 						// Cases 21 to 23 turn off side margins on the X axis only, so the spline
 						// areas run to the edges of the argument range. The Y axis keeps its
@@ -1136,7 +1133,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 22://堆积平滑曲线图
+					case ChartTypes.Types.SpineArea_Stack://堆积平滑曲线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1172,7 +1169,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 23://二维百分比堆积平滑曲线图
+					case ChartTypes.Types.SpineArea_Stack_100://二维百分比堆积平滑曲线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1208,7 +1205,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 24://三维区域图
+					case ChartTypes.Types.Area3D://三维区域图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1253,7 +1250,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 25://三维堆积区域图
+					case ChartTypes.Types.Area3D_Stack://三维堆积区域图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1298,7 +1295,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 26://三维二维百分比堆积区域图
+					case ChartTypes.Types.Area3D_Stack_100://三维二维百分比堆积区域图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1343,7 +1340,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 27://三维平滑曲线图
+					case ChartTypes.Types.Spile_Area3D://三维平滑曲线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1388,7 +1385,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 28://三维堆积平滑曲线图
+					case ChartTypes.Types.Spile_Area3D_Stack://三维堆积平滑曲线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1433,7 +1430,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 29://三维二维百分比堆积平滑曲线图
+					case ChartTypes.Types.Spile_Area3D_Stack_100://三维二维百分比堆积平滑曲线图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1478,7 +1475,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 30://雷达图
+					case ChartTypes.Types.RadarPoint://雷达图
 						#region
 						// The radar family uses a RadarDiagram, whose X axis has no Range element.
 						// Only the view type differs between cases 30, 31 and 32.
@@ -1512,7 +1509,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 32://极地图
+					case ChartTypes.Types.RedarLine://极地图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1545,7 +1542,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 31://蜘蛛网图
+					case ChartTypes.Types.RadarArea://蜘蛛网图
 						#region
 						// The marker size applies through the template only; the per-item View
 						// sets just the view type.
@@ -1583,7 +1580,7 @@ namespace OptionChart
 						break;
 					// The range bar and Gantt cases use GetRangebarDataXml, so each point carries
 					// the two values these views require.
-					case 33://范围条形图
+					case ChartTypes.Types.RangeBar://范围条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1619,7 +1616,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 34://并列范围条形图
+					case ChartTypes.Types.SideBySideRangeBar://并列范围条形图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1656,7 +1653,7 @@ namespace OptionChart
 						#endregion
 						break;
 					// Gantt views sit on a GanttDiagram, not an XYDiagram.
-					case 35://甘特图
+					case ChartTypes.Types.Gantt://甘特图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1692,7 +1689,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 36://并列甘特图
+					case ChartTypes.Types.SideBySideGantt://并列甘特图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1728,7 +1725,7 @@ namespace OptionChart
 						break;
 					// Stock and candlestick cases use GetStockDataXml to meet the four-value point
 					// format.
-					case 37://股票图
+					case ChartTypes.Types.Stock://股票图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
@@ -1768,7 +1765,7 @@ namespace OptionChart
 						str = LoadPathByXml(xele);
 						#endregion
 						break;
-					case 38://三维股票图，一盒子图
+					case ChartTypes.Types.CandleStick://三维股票图，一盒子图
 						#region
 						xele = new XElement("ChartXmlSerializer"
 							, new XAttribute("version", "8.1.6.0")
