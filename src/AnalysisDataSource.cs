@@ -206,10 +206,10 @@ namespace OptionChart
                     string id = e.Attribute("ID").Value;
                     // Makes one data-service call per source, in document order; duplicate IDs are
                     // fetched and added twice.
-                    string datasourcemodle = dc.GetDataObjectModel(Connection.IP, Connection.Server, Connection.Port, Connection.Xtid, id);
+                    string dataSourceModel = dc.GetDataObjectModel(Connection.IP, Connection.Server, Connection.Port, Connection.Xtid, id);
                     // A null result, from a parse error already reported to the user, is skipped,
                     // so this list can be shorter than the XML list.
-                    DataSource ds = GetDataModle(datasourcemodle, id);
+                    DataSource ds = GetDataModel(dataSourceModel, id);
                     if (ds != null)
                     {
                         _DataSources.Add(ds);
@@ -221,7 +221,7 @@ namespace OptionChart
         /// <summary>
         /// 解析数据模型内容
         /// </summary>
-        private DataSource GetDataModle(string datasourcemodle, string id)
+        private DataSource GetDataModel(string dataSourceModel, string id)
         {
             try
             {
@@ -229,7 +229,7 @@ namespace OptionChart
                 ds.ID = id;
                 ds.Field = new List<Fields>();
 
-                XElement e = XElement.Parse(datasourcemodle);
+                XElement e = XElement.Parse(dataSourceModel);
                 // The model must contain dataObject/model-info/title; any missing step throws and
                 // is caught below.
                 string name = e.Element("dataObject").Element("model-info").Element("title").Value;
@@ -318,7 +318,7 @@ namespace OptionChart
                 // SFHZ keep their defaults.
                 Fields f = new Fields();
                 f.ID = field_id;
-                f.Name = field_name;;
+                f.Name = field_name;
 
 
                 ds.Field.Add(f);

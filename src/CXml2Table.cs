@@ -271,12 +271,11 @@ namespace OptionChart
             var stream = new GZipStream(dataStream, CompressionMode.Decompress, true);
             var returnStream = new MemoryStream();
             byte[] buffer = new byte[4096];
-            int bytesRead = -1;
-            bytesRead = stream.Read(buffer, 0, (int)buffer.Length);
+            int bytesRead = stream.Read(buffer, 0, buffer.Length);
             while (bytesRead > 0)
             {
                 returnStream.Write(buffer, 0, bytesRead);
-                bytesRead = stream.Read(buffer, 0, (int)buffer.Length);
+                bytesRead = stream.Read(buffer, 0, buffer.Length);
             }
             stream.Close();
             dataStream.Dispose();
